@@ -264,4 +264,34 @@ namespace HelloWFService.HelloReference {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IHelloService/ProcessOrder", ReplyAction="http://tempuri.org/IHelloService/ProcessOrderResponse")]
         HelloWFService.HelloReference.ProcessOrderResponse ProcessOrder(HelloWFService.HelloReference.ProcessOrderRequest request);
     }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="ProcessOrder", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class ProcessOrderRequest {
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string orderId;
+
+        public ProcessOrderRequest() {
+        }
+
+        public ProcessOrderRequest(string orderId) {
+            this.orderId = orderId;
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="ProcessOrderResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class ProcessOrderResponse {
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string ProcessOrderResult;
+
+        public ProcessOrderResponse() {
+        }
+
+        public ProcessOrderResponse(string ProcessOrderResult) {
+            this.ProcessOrderResult = ProcessOrderResult;
+        }
+    }
 }
