@@ -1,7 +1,9 @@
+using System.Activities;
 using System.IO;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using HelloWFService.HelloReference;
+using HelloWFService.HelloReference.Activities;
 using Xunit;
 
 namespace HelloWFService.Tests
@@ -19,6 +21,16 @@ namespace HelloWFService.Tests
                 ProcessOrderResponse response = factory.CreateChannel().ProcessOrder(new ProcessOrderRequest("A-17"));
                 factory.Close();
                 Assert.Equal("Hello, order A-17 is processed.", response.ProcessOrderResult);
+            }
+        }
+
+        [Fact]
+        public void ProcessOrderReturnsTheServiceReplyForItsOrderId()
+        {
+            using (HelloService.HelloService.Open(Address))
+            {
+                var outputs = WorkflowInvoker.Invoke(new ProcessOrder { EndpointConfigurationName = "BasicHttpBinding_IHelloService", orderId = "C-8" });
+                Assert.Equal("Hello, order C-8 is processed.", outputs["ProcessOrderResult"]);
             }
         }
 
