@@ -205,32 +205,32 @@ namespace HelloWFService.HelloReference.Activities {
             this._contentLoaded = true;
             string resourcePath = this.FindResource();
             System.IO.Stream stream = typeof(HelloWFService.HelloReference.Activities.ProcessOrder).Assembly.GetManifestResourceStream(resourcePath);
-            System.Xml.XmlReader readerXaml = null;
-            System.Xaml.XamlReader readerActivity = null;
-            System.Xaml.XamlObjectWriter writerActivity = null;
+            System.Xml.XmlReader xmlReader = null;
+            System.Xaml.XamlReader xamlReader = null;
+            System.Xaml.XamlObjectWriter objectWriter = null;
             System.Xaml.XamlSchemaContext schemaContext = null;
             try {
                 schemaContext = XamlStaticHelperNamespace._XamlStaticHelper.SchemaContext;
-                readerXaml = System.Xml.XmlReader.Create(stream);
-                System.Xaml.XamlXmlReaderSettings settingsActivity = new System.Xaml.XamlXmlReaderSettings();
-                settingsActivity.LocalAssembly = System.Reflection.Assembly.GetExecutingAssembly();
-                settingsActivity.AllowProtectedMembersOnRoot = true;
-                readerActivity = new System.Xaml.XamlXmlReader(readerXaml, schemaContext, settingsActivity);
-                System.Xaml.XamlObjectWriterSettings settingsTree = new System.Xaml.XamlObjectWriterSettings();
-                settingsTree.RootObjectInstance = this;
-                settingsTree.AccessLevel = System.Xaml.Permissions.XamlAccessLevel.PrivateAccessTo(typeof(HelloWFService.HelloReference.Activities.ProcessOrder));
-                writerActivity = new System.Xaml.XamlObjectWriter(schemaContext, settingsTree);
-                System.Xaml.XamlServices.Transform(readerActivity, writerActivity);
+                xmlReader = System.Xml.XmlReader.Create(stream);
+                System.Xaml.XamlXmlReaderSettings readerSettings = new System.Xaml.XamlXmlReaderSettings();
+                readerSettings.LocalAssembly = System.Reflection.Assembly.GetExecutingAssembly();
+                readerSettings.AllowProtectedMembersOnRoot = true;
+                xamlReader = new System.Xaml.XamlXmlReader(xmlReader, schemaContext, readerSettings);
+                System.Xaml.XamlObjectWriterSettings writerSettings = new System.Xaml.XamlObjectWriterSettings();
+                writerSettings.RootObjectInstance = this;
+                writerSettings.AccessLevel = System.Xaml.Permissions.XamlAccessLevel.PrivateAccessTo(typeof(HelloWFService.HelloReference.Activities.ProcessOrder));
+                objectWriter = new System.Xaml.XamlObjectWriter(schemaContext, writerSettings);
+                System.Xaml.XamlServices.Transform(xamlReader, objectWriter);
             }
             finally {
-                if ((readerXaml != null)) {
-                    ((System.IDisposable)(readerXaml)).Dispose();
+                if ((xmlReader != null)) {
+                    ((System.IDisposable)(xmlReader)).Dispose();
                 }
-                if ((readerActivity != null)) {
-                    ((System.IDisposable)(readerActivity)).Dispose();
+                if ((xamlReader != null)) {
+                    ((System.IDisposable)(xamlReader)).Dispose();
                 }
-                if ((writerActivity != null)) {
-                    ((System.IDisposable)(writerActivity)).Dispose();
+                if ((objectWriter != null)) {
+                    ((System.IDisposable)(objectWriter)).Dispose();
                 }
             }
         }
