@@ -224,7 +224,7 @@ namespace HelloWFService.HelloReference.Activities {
             }
             finally {
                 if ((xmlReader != null)) {
-                    ((System.IDisposable)(xmlReader)).Dispose();
+                    xmlReader.Dispose();
                 }
                 if ((xamlReader != null)) {
                     ((System.IDisposable)(xamlReader)).Dispose();
